@@ -48,7 +48,7 @@ namespace Telbevo.Forms.Xml
 
         public void WriteXml(XmlWriter writer)
         {
-            writer.WriteStartElement("ComboBox");
+            // XmlSerializer writes the ComboBox element itself; only its attributes and children go here.
 
             writer.WriteAttributeString("Name", Name);
 
@@ -58,8 +58,6 @@ namespace Telbevo.Forms.Xml
             {
                 item.WriteXml(writer);
             }
-
-            writer.WriteEndElement();
         }
     }
 }

@@ -55,8 +55,7 @@ namespace Telbevo.Forms.Xml
 
         public void WriteXml(XmlWriter writer)
         {
-            writer.WriteStartElement("Data");
-
+            // XmlSerializer writes the Data element itself; only its attributes and children go here.
             // Written in the same order they are read; null attributes are written as whatever
             // XmlWriter emits for null.
             writer.WriteAttributeString("Guid", Guid);
@@ -69,8 +68,6 @@ namespace Telbevo.Forms.Xml
             {
                 item.WriteXml(writer);
             }
-
-            writer.WriteEndElement();
         }
     }
 }
