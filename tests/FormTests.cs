@@ -122,6 +122,13 @@ namespace Telbevo.Tests
     <SaveEvent Time=""not a time""><Field Name=""Notes"" Value=""Unparsed""/></SaveEvent>
   </Data></GdForm>"));
             Assert.Equal("Parsed", fields["Notes"].Value);
+
+            // A control without a Name and a radio button without a GroupName.
+            fields = FormDictionary.Factory.Create(Read(@"<GdForm><Template><Page><TextBox/><EditBox Name=""Notes""/><RadioButton Name=""Urgent"" Text=""Yes""/></Page></Template>
+  <Data><SaveEvent><Field Name=""Notes"" Value=""Seen""/><Field Name=""Urgent"" Value=""True""/></SaveEvent></Data></GdForm>"));
+            Assert.Equal("Seen", fields["Notes"].Value);
+            Assert.Equal("Yes", fields["Urgent"].Value);
+            Assert.Equal("Urgent", fields["Urgent"].DisplayName);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Telbevo.Forms.State
                         if (value.IsEditable && !string.IsNullOrEmpty(value.ControlType) && !string.IsNullOrWhiteSpace(value.Value))
                         {
                             // For radio buttons this is the GroupName, so all buttons of one group
-                            // share a single key.
+                            // share a single key; a button without a group keeps its own name.
                             var key = value.Name;
                             if (fields.ContainsKey(key))
                             {

@@ -23,7 +23,7 @@ namespace Telbevo.Forms.State
             _xmlField = xmlField ?? throw new ArgumentNullException(nameof(xmlField));
 
             // Takes the first match, so a duplicate control name resolves to the earlier one.
-            _xmlControl = xmlTemplate.Controls.FirstOrDefault(c => c.Name.Equals(_xmlField.Name, StringComparison.OrdinalIgnoreCase));
+            _xmlControl = xmlTemplate.Controls.FirstOrDefault(c => c.Name?.Equals(_xmlField.Name, StringComparison.OrdinalIgnoreCase) == true);
         }
 
         public string Value
@@ -56,7 +56,7 @@ namespace Telbevo.Forms.State
                     case "RadioButton":
                         // Casts to RadioButton, which holds because ControlType is only
                         // "RadioButton" for that type.
-                        return ((RadioButton)_xmlControl).GroupName;
+                        return ((RadioButton)_xmlControl).GroupName ?? _xmlField.Name;
 
                     default:
                         return _xmlField.Name;
@@ -71,7 +71,7 @@ namespace Telbevo.Forms.State
                 switch (ControlType)
                 {
                     case "RadioButton":
-                        return ((RadioButton)_xmlControl).GroupName.SanitizeFormFieldName();
+                        return (((RadioButton)_xmlControl).GroupName ?? _xmlField.Name).SanitizeFormFieldName();
 
                     default:
                         return _xmlControl?.DisplayName;

@@ -6,7 +6,7 @@ namespace Telbevo.Forms.Xml
     public class RadioButton : Control
     {
         /// <summary>
-        /// GroupName, not the control's Name, becomes the lookup key for a radio button's value.
+        /// GroupName, when set, not the control's Name, becomes the lookup key for a radio button's value.
         /// </summary>
         public override bool IsEditable => true;
 
