@@ -1,5 +1,6 @@
 using Telbevo.Libraries.Extensions;
 using System;
+using System.Text.RegularExpressions;
 
 namespace Telbevo.Forms.Extensions
 {
@@ -13,7 +14,7 @@ namespace Telbevo.Forms.Extensions
         {
             if (string.IsNullOrWhiteSpace(value)) return "";
 
-            return value.Replace("_", " ").RemoveTitleCase().Replace("  ", " ");
+            return Regex.Replace(value.Replace("_", " ").RemoveTitleCase(), " {2,}", " ");
         }
     }
 }
