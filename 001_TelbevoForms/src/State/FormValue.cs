@@ -71,7 +71,7 @@ namespace Telbevo.Forms.State
                 switch (ControlType)
                 {
                     case "RadioButton":
-                        return (((RadioButton)_xmlControl).GroupName ?? _xmlField.Name).SanitizeFormFieldName();
+                        return Name.SanitizeFormFieldName();
 
                     default:
                         return _xmlControl?.DisplayName;
