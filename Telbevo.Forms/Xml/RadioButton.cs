@@ -5,11 +5,11 @@ namespace Telbevo.Forms.Xml
     [XmlType("RadioButton")]
     public class RadioButton : Control
     {
+        public override bool IsEditable => true;
+
         /// <summary>
         /// GroupName, when set, not the control's Name, becomes the lookup key for a radio button's value.
         /// </summary>
-        public override bool IsEditable => true;
-
         [XmlAttribute("GroupName")]
         public string GroupName { get; set; }
     }
